@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -27,9 +28,9 @@ public class SpecsTests
 	[Fact]
 	public void SpecsScriptPassesInSceneWithBox()
 	{
-		var box = new GameObject("box");
-		Assert.Empty(Errors(() => new specs().Start()));
-		Assert.Equal(new Vector3(4f, 5f, 6f), box.transform.position);
+		// The example makes the box and starts the specs script, as the engine does for its scene.
+		Assert.Empty(Errors(() => Assembly.Load("example").EntryPoint.Invoke(null, new object[] { new string[0] })));
+		Assert.Equal(new Vector3(4f, 5f, 6f), GameObject.Find("box").transform.position);
 	}
 
 	[Fact]

@@ -28,12 +28,12 @@ public class Matcher
 		{
 			if (RuntimeServices.EqualityOperator(_actual, expected))
 			{
-				Debug.LogError(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", _actual), " not to equal "), expected));
+				Debug.LogError("Expected " + _actual + " not to equal " + expected);
 			}
 		}
 		else if (!RuntimeServices.EqualityOperator(_actual, expected))
 		{
-			Debug.LogError(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", _actual), " to equal "), expected));
+			Debug.LogError("Expected " + _actual + " to equal " + expected);
 		}
 	}
 
@@ -49,12 +49,12 @@ public class Matcher
 			// as different.
 			if (Vector3.Distance((Vector3)property, value) == 0)
 			{
-				Debug.LogError(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", UnityRuntimeServices.GetProperty(_actual, "name")), " not to have position "), value), " but got "), property));
+				Debug.LogError("Expected " + UnityRuntimeServices.GetProperty(_actual, "name") + " not to have position " + value + " but got " + property);
 			}
 		}
 		else if (Vector3.Distance((Vector3)property, value) != 0)
 		{
-			Debug.LogError(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", UnityRuntimeServices.GetProperty(_actual, "name")), " to have position "), value), " but got "), property));
+			Debug.LogError("Expected " + UnityRuntimeServices.GetProperty(_actual, "name") + " to have position " + value + " but got " + property);
 		}
 	}
 

@@ -30,15 +30,6 @@ namespace Boo.Lang.Runtime
 			return Equals(lhs, rhs);
 		}
 
-		public static object InvokeBinaryOperator(string operatorName, object lhs, object rhs)
-		{
-			if (operatorName == "op_Addition" && (lhs is string || rhs is string))
-			{
-				return string.Concat(lhs, rhs);
-			}
-			throw new NotSupportedException(operatorName);
-		}
-
 		public static float UnboxSingle(object value)
 		{
 			return Convert.ToSingle(value);

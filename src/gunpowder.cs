@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang;
 using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
@@ -46,7 +45,6 @@ public class gunpowder : MonoBehaviour
 		return GameObject.Find((string)obj);
 	}
 
-	[DuckTyped]
 	internal object RunContext(object name, object func)
 	{
 		// The name is ignored and the block runs at once. context, describe and it differ only in
@@ -54,13 +52,11 @@ public class gunpowder : MonoBehaviour
 		return RuntimeServices.InvokeCallable(func, new object[0]);
 	}
 
-	[DuckTyped]
 	internal object RunDescribe(object name, object func)
 	{
 		return RuntimeServices.InvokeCallable(func, new object[0]);
 	}
 
-	[DuckTyped]
 	internal object RunIt(object name, object func)
 	{
 		return RuntimeServices.InvokeCallable(func, new object[0]);

@@ -3,14 +3,6 @@
 using System;
 using System.Globalization;
 
-namespace Boo.Lang
-{
-	[AttributeUsage(AttributeTargets.Method)]
-	public class DuckTypedAttribute : Attribute
-	{
-	}
-}
-
 namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices

@@ -35,14 +35,13 @@ public class gunpowder : MonoBehaviour
 
 	internal GameObject FindGameObject(object selector)
 	{
-		object obj = selector;
 		// Non-string selectors are coerced to their string form, so a number finds the object
 		// named by its digits.
 		if (!(selector is string))
 		{
-			obj = RuntimeServices.Coerce(obj, typeof(string));
+			selector = RuntimeServices.Coerce(selector, typeof(string));
 		}
-		return GameObject.Find((string)obj);
+		return GameObject.Find((string)selector);
 	}
 
 	internal object RunContext(object name, object func)

@@ -41,20 +41,20 @@ public class Matcher
 	{
 		// The actual value must expose transform.position, for example a GameObject. A null
 		// actual, such as a name that found nothing, fails here rather than logging a mismatch.
-		object property = UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(_actual, "transform"), "position");
-		var value = new Vector3(RuntimeServices.UnboxSingle(expectedX), RuntimeServices.UnboxSingle(expectedY), RuntimeServices.UnboxSingle(expectedZ));
+		var actualPosition = (Vector3)UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(_actual, "transform"), "position");
+		var expectedPosition = new Vector3(RuntimeServices.UnboxSingle(expectedX), RuntimeServices.UnboxSingle(expectedY), RuntimeServices.UnboxSingle(expectedZ));
 		if (RuntimeServices.ToBool(_negate))
 		{
 			// Exact comparison with no tolerance, so a position off by any tiny float error counts
 			// as different.
-			if (Vector3.Distance((Vector3)property, value) == 0)
+			if (Vector3.Distance(actualPosition, expectedPosition) == 0)
 			{
-				Debug.LogError("Expected " + UnityRuntimeServices.GetProperty(_actual, "name") + " not to have position " + value + " but got " + property);
+				Debug.LogError("Expected " + UnityRuntimeServices.GetProperty(_actual, "name") + " not to have position " + expectedPosition + " but got " + actualPosition);
 			}
 		}
-		else if (Vector3.Distance((Vector3)property, value) != 0)
+		else if (Vector3.Distance(actualPosition, expectedPosition) != 0)
 		{
-			Debug.LogError("Expected " + UnityRuntimeServices.GetProperty(_actual, "name") + " to have position " + value + " but got " + property);
+			Debug.LogError("Expected " + UnityRuntimeServices.GetProperty(_actual, "name") + " to have position " + expectedPosition + " but got " + actualPosition);
 		}
 	}
 

@@ -18,9 +18,9 @@ public class specs : gunpowder
 	{
 		describe("gunpowder", (Action)delegate
 		{
-			describe("selector", (Func<object>)delegate
+			describe("selector", (Action)delegate
 			{
-				return it("can find the game object", (Action)delegate
+				it("can find the game object", (Action)delegate
 				{
 					expect(_("box")).toEqual(GameObject.Find("box"));
 				});
